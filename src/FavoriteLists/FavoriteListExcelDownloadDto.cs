@@ -1,0 +1,9 @@
+namespace Ixtetor.Galralin.UserFavorites.FavoriteLists
+{
+    /// <summary>
+    /// Concrete export query for lists.
+    /// </summary>
+    public class FavoriteListExcelDownloadDto : FavoriteListExcelDownloadDtoBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixtetor.Galralin.UserFavorites.FavoriteLists
+{
+    /// <summary>
+    /// Concrete list update input.
+    /// </summary>
+    public class FavoriteListUpdateDto : FavoriteListUpdateDtoBase
+    {
+    }
+}

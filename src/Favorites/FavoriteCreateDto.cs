@@ -1,0 +1,6 @@
+namespace Ixtetor.Galralin.UserFavorites.Favorites
+{
+    public class FavoriteCreateDto : FavoriteCreateDtoBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixtetor.Galralin.UserFavorites.Favorites
+{
+    /// <summary>
+    /// Concrete export row type.
+    /// </summary>
+    public class FavoriteExcelDto : FavoriteExcelDtoBase
+    {
+    }
+}
