@@ -1,0 +1,14 @@
+// Stand-in for the maker's Ixtetor.Galralin framework.
+namespace Ixtetor.Galralin.Application.Dtos;
+
+public class FullAuditedEntityDto<TKey>
+{
+    public TKey Id { get; set; } = default!;
+    public DateTime CreationTime { get; set; }
+    public Guid? CreatorId { get; set; }
+    public DateTime? LastModificationTime { get; set; }
+    public Guid? LastModifierId { get; set; }
+    public bool IsDeleted { get; set; }
+    public Guid? DeleterId { get; set; }
+    public DateTime? DeletionTime { get; set; }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the maker's Ixtetor.Galralin framework.
+using Ixtetor.Galralin.Users;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Ixtetor.Galralin.Application.Services;
+
+[ApiController]
+public abstract class ApplicationService : ControllerBase, IApplicationService
+{
+    protected Guid? CurrentUserId => User.FindUserId();
+}

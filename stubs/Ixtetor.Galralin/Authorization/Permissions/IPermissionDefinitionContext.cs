@@ -1,0 +1,9 @@
+// Stand-in for the maker's Ixtetor.Galralin framework.
+using Ixtetor.Galralin.Localization;
+
+namespace Ixtetor.Galralin.Authorization.Permissions;
+
+public interface IPermissionDefinitionContext
+{
+    PermissionGroupDefinition AddGroup(string name, LocalizableString? displayName = null);
+}

@@ -1,0 +1,18 @@
+// Stand-in for the maker's Ixtetor.Galralin framework.
+using Microsoft.Extensions.Configuration;
+
+namespace Ixtetor.Galralin.Authorization.Permissions;
+
+public class PermissionChecker(PermissionDefinitionManager definitions, IConfiguration configuration)
+{
+    /// <summary>
+    /// A permission counts when it is defined, granted, and its parent counts too.
+    /// </summary>
+    public bool IsGranted(Guid? userId, string name)
+    {
+        var permission = definitions.GetOrNull(name);
+        var granted = configuration.GetSection($"PermissionGrants:{userId}").Get<string[]>() ?? [];
+        return userId != null && permission != null && granted.Contains(name)
+            && (permission.Parent == null || IsGranted(userId, permission.Parent.Name));
+    }
+}

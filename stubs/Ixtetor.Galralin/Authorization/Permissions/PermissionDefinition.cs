@@ -1,0 +1,19 @@
+// Stand-in for the maker's Ixtetor.Galralin framework.
+using Ixtetor.Galralin.Localization;
+using Ixtetor.Galralin.MultiTenancy;
+
+namespace Ixtetor.Galralin.Authorization.Permissions;
+
+public class PermissionDefinition(string name, PermissionDefinition? parent)
+{
+    public string Name { get; } = name;
+    public PermissionDefinition? Parent { get; } = parent;
+    public List<PermissionDefinition> Children { get; } = [];
+
+    public PermissionDefinition AddChild(string name, LocalizableString? displayName = null, MultiTenancySides multiTenancySide = MultiTenancySides.Both)
+    {
+        var child = new PermissionDefinition(name, this);
+        Children.Add(child);
+        return child;
+    }
+}

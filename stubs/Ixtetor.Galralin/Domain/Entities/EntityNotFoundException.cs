@@ -1,0 +1,5 @@
+// Stand-in for the maker's Ixtetor.Galralin framework.
+namespace Ixtetor.Galralin.Domain.Entities;
+
+public class EntityNotFoundException(Type entityType, object id)
+    : Exception($"There is no {entityType.Name} with id {id}.");
