@@ -1,6 +1,7 @@
-using Ixtetor.Galralin.AspNetCore;
+using System.Data;
 using Ixtetor.Galralin.Authentication;
 using Ixtetor.Galralin.Authorization.Permissions;
+using Ixtetor.Galralin.Domain.Entities;
 using Ixtetor.Galralin.Modularity;
 using Ixtetor.Galralin.UserFavorites;
 using Ixtetor.Galralin.UserFavorites.EntityFrameworkCore;
@@ -10,16 +11,16 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.EntityFrameworkCore;
 
 var builder = WebApplication.CreateBuilder(args);
-builder.Services.AddModule<GalralinUserFavoritesApplicationContractsModule>();
-builder.Services.AddHttpContextAccessor();
-builder.Services.AddDbContext<UserFavoritesDbContext>((services, options) =>
-    options.UseSqlite(services.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
-builder.Services.AddAuthentication(HeaderAuthenticationHandler.SchemeName)
+var services = builder.Services;
+services.AddModule<GalralinUserFavoritesApplicationContractsModule>();
+services.AddHttpContextAccessor();
+services.AddDbContext<UserFavoritesDbContext>((provider, options) =>
+    options.UseSqlite(provider.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
+services.AddAuthentication(HeaderAuthenticationHandler.SchemeName)
     .AddScheme<AuthenticationSchemeOptions, HeaderAuthenticationHandler>(HeaderAuthenticationHandler.SchemeName, null);
-builder.Services.AddSingleton<PermissionChecker>();
-builder.Services.AddAuthorization();
+services.AddSingleton<PermissionChecker>();
 // Each defined permission is the policy of the same name.
-builder.Services.AddOptions<AuthorizationOptions>().Configure<PermissionDefinitionManager, PermissionChecker>((options, definitions, checker) =>
+services.AddOptions<AuthorizationOptions>().Configure<PermissionDefinitionManager, PermissionChecker>((options, definitions, checker) =>
 {
     foreach (var name in definitions.GetPermissions().Select(p => p.Name))
     {
@@ -27,18 +28,22 @@ builder.Services.AddOptions<AuthorizationOptions>().Configure<PermissionDefiniti
             .RequireAssertion(context => checker.IsGranted(context.User.FindUserId(), name)));
     }
 });
-builder.Services.AddDistributedMemoryCache();
-builder.Services.AddControllers(options =>
-{
-    options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
-    options.Filters.Add<ExceptionStatusCodeFilter>();
-});
+services.AddDistributedMemoryCache();
+services.AddProblemDetails();
+services.AddControllers(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())
 {
     scope.ServiceProvider.GetRequiredService<UserFavoritesDbContext>().Database.EnsureCreated();
 }
+app.UseExceptionHandler(new ExceptionHandlerOptions
+{
+    StatusCodeSelector = exception => exception switch
+    {
+        EntityNotFoundException => 404, DBConcurrencyException => 409, UnauthorizedAccessException => 403, _ => 500
+    }
+});
 app.UseAuthentication();
 app.UseAuthorization();
 app.MapControllers();

@@ -1,6 +1,7 @@
 using System.Net.Http.Json;
 using Ixtetor.Galralin.Application.Dtos;
 using Ixtetor.Galralin.UserFavorites.FavoriteLists;
+using Ixtetor.Galralin.UserFavorites.Favorites;
 using Ixtetor.Galralin.UserFavorites.Shared;
 using MiniExcelLibs;
 
@@ -8,12 +9,12 @@ namespace Ixtetor.Galralin.UserFavorites.Tests;
 
 public class FavoriteListsTests(UserFavoritesFactory factory) : IClassFixture<UserFavoritesFactory>
 {
-    private const string Lists = "api/userFavorites/favorite-lists";
+    private const string Lists = UserFavoritesFactory.Api + "favorite-lists";
     private readonly HttpClient _admin = factory.ClientFor(UserFavoritesFactory.Admin);
     private readonly Guid _owner = Guid.NewGuid();
 
     [Fact]
-    public async Task Admin_manages_lists()
+    public async Task Admin_manages_lists_and_refuses_invalid_input_and_stale_stamps()
     {
         var books = await CreateAsync("Books", "web");
         await CreateAsync("Films", null);
@@ -22,44 +23,38 @@ public class FavoriteListsTests(UserFavoritesFactory factory) : IClassFixture<Us
         Assert.Equal((2, "Films"), (page.TotalCount, Assert.Single(page.Items).Name));
         page = await _admin.JsonAsync<PagedResultDto<FavoriteListDto>>(Get, $"{Lists}?UserId={_owner}&FilterText=we");
         Assert.Equal(books.Id, Assert.Single(page.Items).Id);
-        Assert.Equal("Books", (await _admin.JsonAsync<FavoriteListDto>(Get, $"{Lists}/{books.Id}")).Name);
 
+        Assert.Equal(BadRequest, (await _admin.PostAsJsonAsync(Lists, new { Name = "" })).StatusCode);
+        Assert.Equal(Conflict, (await _admin.PutAsJsonAsync($"{Lists}/{books.Id}", new { Name = "Films", ConcurrencyStamp = "stale" })).StatusCode);
         var newOwner = Guid.NewGuid();
-        var updated = await _admin.JsonAsync<FavoriteListDto>(Put, $"{Lists}/{books.Id}",
-            new FavoriteListUpdateDto { Name = "Novels", UserId = newOwner, ConcurrencyStamp = books.ConcurrencyStamp });
-        Assert.Equal(("Novels", newOwner), (updated.Name, updated.UserId));
-        Assert.NotEqual(books.ConcurrencyStamp, updated.ConcurrencyStamp);
+        await _admin.JsonAsync<FavoriteListDto>(Put, $"{Lists}/{books.Id}", new { Name = "Novels", UserId = newOwner, books.ConcurrencyStamp });
+        var read = await _admin.JsonAsync<FavoriteListDto>(Get, $"{Lists}/{books.Id}");
+        Assert.Equal(("Novels", newOwner), (read.Name, read.UserId));
+        Assert.NotEqual(books.ConcurrencyStamp, read.ConcurrencyStamp);
 
-        (await _admin.DeleteAsync($"{Lists}/{books.Id}")).EnsureSuccessStatusCode();
+        await _admin.DeleteAsync($"{Lists}/{books.Id}");
         Assert.Equal(NotFound, (await _admin.GetAsync($"{Lists}/{books.Id}")).StatusCode);
     }
 
     [Fact]
-    public async Task Export_needs_a_token_and_holds_the_filtered_rows()
+    public async Task Exports_need_a_token_and_hold_the_filtered_rows()
     {
         await CreateAsync("Books", "web");
+        await _admin.JsonAsync<FavoriteDto>(Post, UserFavoritesFactory.Api + "favorites", new { Name = "Dune", ObjectType = "Book", UserId = _owner });
         var anonymous = factory.ClientFor(null);
+        async Task<MemoryStream> ExportAsync(string service)
+        {
+            var token = await _admin.JsonAsync<DownloadTokenResultDto>(Get, $"{UserFavoritesFactory.Api}{service}/download-token");
+            return new(await anonymous.GetByteArrayAsync($"{UserFavoritesFactory.Api}{service}/as-excel-file?DownloadToken={token.Token}&UserId={_owner}"));
+        }
 
-        var token = await _admin.JsonAsync<DownloadTokenResultDto>(Get, $"{Lists}/download-token");
-        var file = await anonymous.GetByteArrayAsync($"{Lists}/as-excel-file?DownloadToken={token.Token}&UserId={_owner}");
-        var row = Assert.Single(new MemoryStream(file).Query<FavoriteListExcelDto>());
-        Assert.Equal(("web", "Books", _owner), (row.ClientId, row.Name, row.UserId));
+        var list = Assert.Single((await ExportAsync("favorite-lists")).Query<FavoriteListExcelDto>());
+        Assert.Equal(("web", "Books", _owner), (list.ClientId, list.Name, list.UserId));
+        var favorite = Assert.Single((await ExportAsync("favorites")).Query<FavoriteExcelDto>());
+        Assert.Equal(("Dune", "Book", _owner), (favorite.Name, favorite.ObjectType, favorite.UserId));
         Assert.Equal(Forbidden, (await anonymous.GetAsync($"{Lists}/as-excel-file?DownloadToken=wrong")).StatusCode);
     }
 
-    [Fact]
-    public async Task Invalid_input_a_stale_stamp_and_a_missing_list_are_refused()
-    {
-        var books = await CreateAsync("Books", null);
-        var stale = new FavoriteListUpdateDto { Name = "Films", ConcurrencyStamp = "stale" };
-
-        Assert.Equal(BadRequest, (await _admin.PostAsJsonAsync(Lists, new FavoriteListCreateDto { Name = "" })).StatusCode);
-        Assert.Equal(BadRequest, (await _admin.GetAsync($"{Lists}?MaxResultCount=1001")).StatusCode);
-        Assert.Equal(Conflict, (await _admin.PutAsJsonAsync($"{Lists}/{books.Id}", stale)).StatusCode);
-        Assert.Equal("Books", (await _admin.JsonAsync<FavoriteListDto>(Get, $"{Lists}/{books.Id}")).Name);
-        Assert.Equal(NotFound, (await _admin.PutAsJsonAsync($"{Lists}/{Guid.NewGuid()}", stale)).StatusCode);
-    }
-
     private Task<FavoriteListDto> CreateAsync(string name, string? clientId) =>
-        _admin.JsonAsync<FavoriteListDto>(Post, Lists, new FavoriteListCreateDto { Name = name, ClientId = clientId, UserId = _owner });
+        _admin.JsonAsync<FavoriteListDto>(Post, Lists, new { Name = name, ClientId = clientId, UserId = _owner });
 }

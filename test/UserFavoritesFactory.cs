@@ -5,16 +5,13 @@ using Microsoft.Data.Sqlite;
 
 namespace Ixtetor.Galralin.UserFavorites.Tests;
 
-/// <summary>
-/// The program on a database of its own; the admin's grants are those of appsettings.json.
-/// </summary>
 public class UserFavoritesFactory : WebApplicationFactory<Program>
 {
+    public const string Api = "api/userFavorites/";
+
     public static readonly Guid Admin = Guid.Parse("11111111-1111-1111-1111-111111111111");
 
-    /// <summary>
-    /// Granted FavoriteLists.Create without its parent.
-    /// </summary>
+    // Granted FavoriteLists.Create without its parent.
     public static readonly Guid ChildOnly = Guid.NewGuid();
 
     private readonly string _database = Path.Combine(Path.GetTempPath(), $"UserFavorites-{Guid.NewGuid()}.db");

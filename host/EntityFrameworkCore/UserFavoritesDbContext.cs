@@ -18,19 +18,8 @@ public class UserFavoritesDbContext(DbContextOptions<UserFavoritesDbContext> opt
 
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
-        modelBuilder.Entity<FavoriteList>(b =>
-        {
-            b.Property(x => x.ClientId).HasMaxLength(128);
-            b.Property(x => x.Name).HasMaxLength(128);
-            b.HasQueryFilter(x => !x.IsDeleted);
-        });
-        modelBuilder.Entity<Favorite>(b =>
-        {
-            b.Property(x => x.ClientId).HasMaxLength(128);
-            b.Property(x => x.Name).HasMaxLength(128);
-            b.Property(x => x.ObjectType).HasMaxLength(512);
-            b.HasQueryFilter(x => !x.IsDeleted);
-        });
+        modelBuilder.Entity<FavoriteList>().HasQueryFilter(x => !x.IsDeleted);
+        modelBuilder.Entity<Favorite>().HasQueryFilter(x => !x.IsDeleted);
     }
 
     public override Task<int> SaveChangesAsync(bool acceptAllChangesOnSuccess, CancellationToken cancellationToken = default)

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using Ixtetor.Galralin.Domain.Entities.Auditing;
 
 namespace Ixtetor.Galralin.UserFavorites.Favorites;
@@ -7,10 +8,13 @@ namespace Ixtetor.Galralin.UserFavorites.Favorites;
 /// </summary>
 public class Favorite : FullAuditedAggregateRoot<Guid>
 {
+    [MaxLength(128)]
     public string? ClientId { get; set; }
 
+    [MaxLength(128)]
     public string Name { get; set; } = null!;
 
+    [MaxLength(512)]
     public string ObjectType { get; set; } = null!;
 
     public Guid UserId { get; set; }

@@ -21,7 +21,7 @@ public class FavoritesAppService(UserFavoritesDbContext dbContext, IDistributedC
     {
         var query = Filter(input.FilterText, input.ClientId, input.Name, input.ObjectType, input.UserId, input.FavoriteListId);
         var page = await GetPageAsync(query, input, input.Sorting, x => x);
-        return new PagedResultDto<FavoriteWithNavigationPropertiesDto>(page.TotalCount, await WithNavigationPropertiesAsync(page.Items));
+        return new PagedResultDto<FavoriteWithNavigationPropertiesDto> { TotalCount = page.TotalCount, Items = await WithNavigationPropertiesAsync(page.Items) };
     }
 
     [HttpGet("with-navigation-properties/{id}")]

@@ -13,7 +13,7 @@ using MiniExcelLibs;
 namespace Ixtetor.Galralin.UserFavorites.Shared;
 
 /// <summary>
-/// What the module's app services share: paging, finding, the stamp check, the download token and the spreadsheet.
+/// What the app services share: paging, the stamp check, the download token and the spreadsheet.
 /// </summary>
 public abstract class UserFavoritesAppService(UserFavoritesDbContext dbContext) : ApplicationService
 {
@@ -25,7 +25,7 @@ public abstract class UserFavoritesAppService(UserFavoritesDbContext dbContext) 
         var totalCount = await query.LongCountAsync();
         var items = await query.OrderBy(string.IsNullOrWhiteSpace(sorting) ? "CreationTime desc" : sorting)
             .Skip(input.SkipCount).Take(input.MaxResultCount).ToListAsync();
-        return new PagedResultDto<TDto>(totalCount, items.Select(map).ToList());
+        return new PagedResultDto<TDto> { TotalCount = totalCount, Items = items.Select(map).ToList() };
     }
 
     protected static async Task<TEntity> GetEntityAsync<TEntity>(IQueryable<TEntity> query, Guid id)
@@ -42,9 +42,6 @@ public abstract class UserFavoritesAppService(UserFavoritesDbContext dbContext) 
         return entity;
     }
 
-    /// <summary>
-    /// Changes the entity only when the stamp given is the stored one, and issues a new stamp.
-    /// </summary>
     protected async Task<TEntity> UpdateEntityAsync<TEntity>(IQueryable<TEntity> query, Guid id, string? concurrencyStamp, Action<TEntity> update)
         where TEntity : FullAuditedAggregateRoot<Guid>
     {
@@ -74,15 +71,12 @@ public abstract class UserFavoritesAppService(UserFavoritesDbContext dbContext) 
         return new DownloadTokenResultDto { Token = token };
     }
 
-    /// <summary>
-    /// Writes the rows as an .xlsx file, once the download token is found in the cache.
-    /// </summary>
     protected static async Task<IRemoteStreamContent> GetExcelFileAsync<TEntity, TRow>(
         IDistributedCache cache, string? downloadToken, IQueryable<TEntity> query, Func<TEntity, TRow> map, string fileName)
     {
         if (await cache.GetStringAsync(DownloadTokenKey(downloadToken)) == null)
         {
-            throw new UnauthorizedAccessException("The download token is invalid or has expired.");
+            throw new UnauthorizedAccessException("The download token is unknown or expired.");
         }
         var stream = new MemoryStream();
         await stream.SaveAsAsync((await query.ToListAsync()).Select(map));

@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using System.Security.Claims;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Authentication;
@@ -8,7 +8,7 @@ using Microsoft.Extensions.Options;
 namespace Ixtetor.Galralin.Authentication;
 
 /// <summary>
-/// Sign-in stand-in (no identity server is rebuilt): the caller's user id comes from a request header.
+/// Sign-in stand-in: the caller's user id comes from a request header.
 /// </summary>
 public class HeaderAuthenticationHandler(IOptionsMonitor<AuthenticationSchemeOptions> options, ILoggerFactory logger, UrlEncoder encoder)
     : AuthenticationHandler<AuthenticationSchemeOptions>(options, logger, encoder)

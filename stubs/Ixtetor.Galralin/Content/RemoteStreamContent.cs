@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using Microsoft.AspNetCore.Mvc;
 
 namespace Ixtetor.Galralin.Content;

@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using System.Reflection;
 using Ixtetor.Galralin.Authorization.Permissions;
 using Microsoft.Extensions.DependencyInjection;
@@ -8,8 +8,7 @@ namespace Ixtetor.Galralin.Modularity;
 public static class ModuleLoader
 {
     /// <summary>
-    /// Loads the module graph from the startup module, depended-on modules first and each once,
-    /// and registers the permission definition providers of each loaded module's assembly.
+    /// Loads the modules, depended-on ones first and each once, and registers their assemblies' permission providers.
     /// </summary>
     public static IServiceCollection AddModule<TStartupModule>(this IServiceCollection services)
         where TStartupModule : GalralinModule

@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using System.ComponentModel.DataAnnotations;
 
 namespace Ixtetor.Galralin.ObjectExtending;

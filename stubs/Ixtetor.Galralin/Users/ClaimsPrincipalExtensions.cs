@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using System.Security.Claims;
 
 namespace Ixtetor.Galralin.Users;

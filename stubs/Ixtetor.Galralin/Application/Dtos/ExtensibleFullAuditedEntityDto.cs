@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 namespace Ixtetor.Galralin.Application.Dtos;
 
 public class ExtensibleFullAuditedEntityDto<TKey> : FullAuditedEntityDto<TKey>

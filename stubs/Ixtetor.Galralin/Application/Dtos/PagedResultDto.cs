@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 namespace Ixtetor.Galralin.Application.Dtos;
 
 public class PagedResultDto<T>
@@ -6,14 +6,4 @@ public class PagedResultDto<T>
     public long TotalCount { get; set; }
 
     public IReadOnlyList<T> Items { get; set; } = [];
-
-    public PagedResultDto()
-    {
-    }
-
-    public PagedResultDto(long totalCount, IReadOnlyList<T> items)
-    {
-        TotalCount = totalCount;
-        Items = items;
-    }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using Ixtetor.Galralin.Localization;
 
 namespace Ixtetor.Galralin.Authorization.Permissions;

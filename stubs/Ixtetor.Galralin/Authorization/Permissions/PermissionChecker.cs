@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using Microsoft.Extensions.Configuration;
 
 namespace Ixtetor.Galralin.Authorization.Permissions;
@@ -6,7 +6,7 @@ namespace Ixtetor.Galralin.Authorization.Permissions;
 public class PermissionChecker(PermissionDefinitionManager definitions, IConfiguration configuration)
 {
     /// <summary>
-    /// A permission counts when it is defined, granted, and its parent counts too.
+    /// A permission counts when it is defined, granted in PermissionGrants:{userId}, and its parent counts too.
     /// </summary>
     public bool IsGranted(Guid? userId, string name)
     {

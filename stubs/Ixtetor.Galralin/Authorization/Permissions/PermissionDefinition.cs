@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using Ixtetor.Galralin.Localization;
 using Ixtetor.Galralin.MultiTenancy;
 
@@ -10,7 +10,7 @@ public class PermissionDefinition(string name, PermissionDefinition? parent)
     public PermissionDefinition? Parent { get; } = parent;
     public List<PermissionDefinition> Children { get; } = [];
 
-    public PermissionDefinition AddChild(string name, LocalizableString? displayName = null, MultiTenancySides multiTenancySide = MultiTenancySides.Both)
+    public PermissionDefinition AddChild(string name, LocalizableString? displayName, MultiTenancySides multiTenancySide)
     {
         var child = new PermissionDefinition(name, this);
         Children.Add(child);

@@ -1,15 +1,10 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using Ixtetor.Galralin.Localization;
 
 namespace Ixtetor.Galralin.Authorization.Permissions;
 
-/// <summary>
-/// Runs every registered provider once and keeps the permission tree they define.
-/// </summary>
 public class PermissionDefinitionManager : IPermissionDefinitionContext
 {
-    private readonly Dictionary<string, PermissionDefinition> _permissions = [];
-
     public List<PermissionGroupDefinition> Groups { get; } = [];
 
     public PermissionDefinitionManager(IEnumerable<PermissionDefinitionProvider> providers)
@@ -18,7 +13,6 @@ public class PermissionDefinitionManager : IPermissionDefinitionContext
         {
             provider.Define(this);
         }
-        Groups.SelectMany(g => g.Permissions).ToList().ForEach(Add);
     }
 
     public PermissionGroupDefinition AddGroup(string name, LocalizableString? displayName = null)
@@ -27,13 +21,10 @@ public class PermissionDefinitionManager : IPermissionDefinitionContext
         return Groups[^1];
     }
 
-    public PermissionDefinition? GetOrNull(string name) => _permissions.GetValueOrDefault(name);
+    public PermissionDefinition? GetOrNull(string name) => GetPermissions().FirstOrDefault(p => p.Name == name);
 
-    public IEnumerable<PermissionDefinition> GetPermissions() => _permissions.Values;
+    public IEnumerable<PermissionDefinition> GetPermissions() => Groups.SelectMany(g => g.Permissions).SelectMany(WithChildren);
 
-    private void Add(PermissionDefinition permission)
-    {
-        _permissions[permission.Name] = permission;
-        permission.Children.ForEach(Add);
-    }
+    private static IEnumerable<PermissionDefinition> WithChildren(PermissionDefinition permission) =>
+        permission.Children.SelectMany(WithChildren).Prepend(permission);
 }

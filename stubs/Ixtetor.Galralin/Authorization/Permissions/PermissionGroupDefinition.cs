@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 using Ixtetor.Galralin.Localization;
 using Ixtetor.Galralin.MultiTenancy;
 
@@ -9,7 +9,7 @@ public class PermissionGroupDefinition(string name)
     public string Name { get; } = name;
     public List<PermissionDefinition> Permissions { get; } = [];
 
-    public PermissionDefinition AddPermission(string name, LocalizableString? displayName = null, MultiTenancySides multiTenancySide = MultiTenancySides.Both)
+    public PermissionDefinition AddPermission(string name, LocalizableString? displayName, MultiTenancySides multiTenancySide)
     {
         var permission = new PermissionDefinition(name, null);
         Permissions.Add(permission);

@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 namespace Ixtetor.Galralin.Domain.Entities;
 
 public class EntityNotFoundException(Type entityType, object id)

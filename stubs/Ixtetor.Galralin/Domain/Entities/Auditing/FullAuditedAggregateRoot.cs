@@ -1,4 +1,4 @@
-// Stand-in for the maker's Ixtetor.Galralin framework.
+// Framework stand-in.
 namespace Ixtetor.Galralin.Domain.Entities.Auditing;
 
 public abstract class FullAuditedAggregateRoot<TKey> : IHasConcurrencyStamp
