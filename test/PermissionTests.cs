@@ -26,6 +26,7 @@ public class PermissionTests(UserFavoritesFactory factory) : IClassFixture<UserF
         Assert.Equal(Unauthorized, (await factory.ClientFor(null).GetAsync(lists)).StatusCode);
         Assert.Equal(Forbidden, (await factory.ClientFor(Guid.NewGuid()).GetAsync(lists)).StatusCode);
         Assert.Equal(Forbidden, (await factory.ClientFor(UserFavoritesFactory.ChildOnly).PostAsJsonAsync(lists, new { Name = "A" })).StatusCode);
+        Assert.False(factory.Services.GetRequiredService<PermissionChecker>().IsGranted(UserFavoritesFactory.ChildOnly, UserFavoritesPermissions.FavoriteLists.Create));
         Assert.Equal(OK, (await factory.ClientFor(UserFavoritesFactory.Admin).PostAsJsonAsync(lists, new { Name = "A" })).StatusCode);
     }
 }
