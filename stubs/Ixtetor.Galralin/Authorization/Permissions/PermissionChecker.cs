@@ -12,7 +12,9 @@ public class PermissionChecker(PermissionDefinitionManager definitions, IConfigu
     {
         var permission = definitions.GetOrNull(name);
         var granted = configuration.GetSection($"PermissionGrants:{userId}").Get<string[]>() ?? [];
-        return userId != null && permission != null && granted.Contains(name)
-            && (permission.Parent == null || IsGranted(userId, permission.Parent.Name));
+        return userId != null && permission != null && Counts(permission, granted);
     }
+
+    private static bool Counts(PermissionDefinition? permission, string[] granted) =>
+        permission == null || granted.Contains(permission.Name) && Counts(permission.Parent, granted);
 }
