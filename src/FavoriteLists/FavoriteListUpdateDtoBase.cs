@@ -18,6 +18,6 @@ namespace Ixtetor.Galralin.UserFavorites.FavoriteLists
         
         public Guid UserId { get; set; }
         
-        public string? ConcurrencyStamp { get; set; } = null!;
+        public string? ConcurrencyStamp { get; set; }
     }
 }

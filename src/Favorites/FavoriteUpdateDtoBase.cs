@@ -29,6 +29,6 @@ namespace Ixtetor.Galralin.UserFavorites.Favorites
         /// <summary>
         /// Declared nullable, but the stamp is still needed for concurrency checking.
         /// </summary>
-        public string? ConcurrencyStamp { get; set; } = null!;
+        public string? ConcurrencyStamp { get; set; }
     }
 }
